@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class MusicOff : MonoBehaviour {
+
+	/// <summary>
+	/// Clicking turns music on and swaps this button for the MusicOn one.
+	/// </summary>
+	public virtual void  OnMouseDown (){
+	MusicGlobal.musicon = 1;
+	
+	GameObject soundmusicon = Instantiate(Resources.Load("Sprites/Buttons/MusicOn", typeof(GameObject))) as GameObject;
+	
+	Destroy(this.gameObject);
+	}
+}

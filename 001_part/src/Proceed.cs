@@ -1,0 +1,16 @@
+using UnityEngine;
+
+[System.Serializable]
+public class Proceed : MonoBehaviour {
+ 
+ public virtual void Awake ()
+ {
+ StartCoroutine(kill());
+ }
+    public virtual System.Collections.IEnumerator kill() {
+     
+  // Waits Globals.videolength seconds, then loads scene 1.
+  yield return new WaitForSeconds (Globals.videolength);
+   Application.LoadLevel(1);
+    }
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SoundsON : MonoBehaviour {
+
+/// <summary>
+/// Clicking turns sound effects off and swaps this button for the SoundOff one.
+/// </summary>
+public virtual void  OnMouseDown (){
+	MusicGlobal.soundfxon = 0;
+	
+	GameObject soundfxoff = Instantiate(Resources.Load("Sprites/Buttons/SoundOff", typeof(GameObject))) as GameObject;
+	
+	Destroy(this.gameObject);
+	}
+
+}

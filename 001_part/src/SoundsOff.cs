@@ -1,0 +1,17 @@
+using UnityEngine;
+
+[System.Serializable]
+public class SoundsOff : MonoBehaviour {
+
+/// <summary>
+/// Clicking turns sound effects on and swaps this button for the SoundOn one.
+/// </summary>
+public virtual void  OnMouseDown (){
+	MusicGlobal.soundfxon = 1;
+	
+	GameObject soundfxon = Instantiate(Resources.Load("Sprites/Buttons/SoundOn", typeof(GameObject))) as GameObject;
+	
+	Destroy(this.gameObject);
+	}
+
+}
