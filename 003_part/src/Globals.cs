@@ -1,5 +1,27 @@
 [System.Serializable]
 public partial class Globals : UnityEngine.MonoBehaviour {
+  public static int levelpassed;
+  public static int totalscore;
+  public static int bestscore;
+  public static int lives;
+  public static int progresscounter;
+  public static int speed;
+  public static int videospeed;
+  public static int videolength;
+  public static int practicemode;
+  public static int practicelevel;
+  public static int previouslevelnumber;
+  public static int logodone;
+  public static int devilspaperchoice;
+  public static int playerspaperchoice;
+  public static int targethit;
+  public static int movecarleft;
+  public static int movecarright;
+  public static int movecarup;
+  public static int Jumping;
+  public static int keycode;
+  public static int nukesleft;
+  public static int pushedmen;
   public Globals() {
   }
   /// <summary>
@@ -14,6 +36,6 @@ public partial class Globals : UnityEngine.MonoBehaviour {
     global::Globals.nukesleft = 4;
     global::Globals.pushedmen = 3;
   }
-  public override void Main() {
+  public virtual void Main() {
   }
 }
