@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Reflection;
 using UnityEngine;
 using Xunit;
 
@@ -19,8 +20,20 @@ public class Scene {
 		Console.SetOut(output);
 	}
 
+	protected static Component Add(Type script, string name = "object") {
+		return new GameObject(name).AddComponent(script);
+	}
+
 	protected static T Add<T>(string name = "object") where T : Component {
-		return new GameObject(name).AddComponent<T>();
+		return (T)Add(typeof(T), name);
+	}
+
+	// Each text mesh field gets a text mesh of its own, as the scene wires them.
+	protected static T AddWithTexts<T>() where T : Component {
+		T script = Add<T>(typeof(T).Name);
+		foreach (FieldInfo field in typeof(T).GetFields())
+			if (field.FieldType == typeof(tk2dTextMesh)) field.SetValue(script, Add<tk2dTextMesh>(field.Name));
+		return script;
 	}
 
 	protected static void Tap(Component script) {

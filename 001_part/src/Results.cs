@@ -100,6 +100,8 @@ public class Results : MonoBehaviour {
 		          
 		    }
 		    
+		// In practice mode the best-ever labels keep "Just a Practice".
+		if (Globals.practicemode == 0) {
 		     // Shows the stored best when this run scored lower. An equal score leaves the label
 		     // unchanged.
 		     if (Globals.totalscore < Globals.bestscore) 
@@ -167,6 +169,7 @@ public class Results : MonoBehaviour {
 		          besteverRankgui.Commit();
 		          
 		    }
+		}
 	}
 	
 }

@@ -16,5 +16,7 @@ public class StartLevel : MonoBehaviour {
 	Globals.keycode = 0;
 	Globals.devilspaperchoice = 0;
 	Globals.playerspaperchoice = 0;
+	// The score screen picks a next level other than this one.
+	Globals.previouslevelnumber = Application.loadedLevel;
 	}
 }

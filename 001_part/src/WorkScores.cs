@@ -96,6 +96,8 @@ public class WorkScores : MonoBehaviour {
 	{
 		// Update() counts this up to 0, taking 100 points off the total one per frame.
 		levelscore = -100;
+		// A failed level costs a life, before the badges below show the lives left.
+		Globals.lives -= 1;
 	}
 	
 	// LIFE COUNTER SHOW
