@@ -99,8 +99,13 @@ public class MenuTests : Scene {
 		MusicGlobal.musicon = 0;
 		Engine.Frame();
 		Assert.False(first.isPlaying);
+		// A copy made while the music is off goes too, so switching on plays one track.
+		Application.LoadLevel(5);
+		Add<PlayMusic>("third").gameObject.AddComponent<AudioSource>();
+		Engine.Frame();
 		MusicGlobal.musicon = 1;
 		Engine.Frame();
+		Assert.Equal(new[] { "first" }, Engine.objects.Select(o => o.name));
 		Assert.True(first.isPlaying);
 	}
 

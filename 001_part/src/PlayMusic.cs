@@ -22,8 +22,7 @@ public class PlayMusic : MonoBehaviour {
 	   
 	}
 	
-		if (MusicGlobal.musicon == 1
-	&& MusicGlobal.MemoryMusicPlaying == 1
+		if (MusicGlobal.MemoryMusicPlaying == 1
 	&& checktune == 0)
 	{
 	   
