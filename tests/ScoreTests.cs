@@ -18,20 +18,16 @@ public class ScoreTests : Scene {
 		Assert.Equal("Rudolfs lunch box", scores.RankTextgui.text);
 	}
 
-	// A total on a bound keeps the title it had.
+	// A total on a bound takes the higher title.
 	[Theory]
 	[InlineData(0, "Santa's punch bag")]
-	[InlineData(500, "before")]
-	[InlineData(501, "Rudolfs lunch box")]
-	[InlineData(1000, "before")]
-	[InlineData(1500, "Snowmans nose")]
+	[InlineData(500, "Rudolfs lunch box")]
+	[InlineData(1000, "Snowmans nose")]
 	[InlineData(2000, "Mince Pie")]
 	[InlineData(2500, "Christmas Cake")]
-	[InlineData(3000, "before")]
-	[InlineData(3500, "Turkey")]
+	[InlineData(3000, "Turkey")]
 	[InlineData(4000, "Christmas Tree")]
-	[InlineData(4500, "before")]
-	[InlineData(4501, "White Christmas")]
+	[InlineData(4500, "White Christmas")]
 	public void TheRankTitleFollowsTheTotal(int total, string title) {
 		Globals.levelpassed = 0;
 		Globals.totalscore = total;
@@ -109,6 +105,7 @@ public class ScoreTests : Scene {
 	[Theory]
 	[InlineData(1200, 700, "Snowmans nose", "1200", "Snowmans nose")]
 	[InlineData(700, 1200, "Rudolfs lunch box", "1200", "Snowmans nose")]
+	[InlineData(1200, 1200, "Snowmans nose", "1200", "Snowmans nose")]
 	public void ResultsShowTheFinalScoreAndSaveANewBest(int total, int saved, string rank, string best, string bestRank) {
 		Globals.practicemode = 0;
 		Globals.totalscore = total;

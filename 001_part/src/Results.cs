@@ -50,7 +50,7 @@ public class Results : MonoBehaviour {
 		          finalrankinggui.Commit();
 		          
 		    }
-		    	 if (Globals.totalscore > 500 && Globals.totalscore < 1000) 
+		    	 if (Globals.totalscore >= 500 && Globals.totalscore < 1000) 
 		    {
 		          finalrankinggui.text = "Rudolfs lunch box";
 		          finalrankinggui.Commit();
@@ -58,42 +58,42 @@ public class Results : MonoBehaviour {
 		    }
 		    
 		    
-		     if (Globals.totalscore > 1000 && Globals.totalscore < 1800) 
+		     if (Globals.totalscore >= 1000 && Globals.totalscore < 1800) 
 		    {
 		          finalrankinggui.text = "Snowmans nose";
 		          finalrankinggui.Commit();
 		          
 		    }
 		    
-		     if (Globals.totalscore > 1800 && Globals.totalscore < 2300) 
+		     if (Globals.totalscore >= 1800 && Globals.totalscore < 2300) 
 		    {
 		          finalrankinggui.text = "Mince Pie";
 		          finalrankinggui.Commit();
 		          
 		    }
 		    
-		     if (Globals.totalscore > 2300 && Globals.totalscore < 3000) 
+		     if (Globals.totalscore >= 2300 && Globals.totalscore < 3000) 
 		    {
 		          finalrankinggui.text = "Christmas Cake";
 		          finalrankinggui.Commit();
 		          
 		    }
 		    
-		     if (Globals.totalscore > 3000 && Globals.totalscore < 3800) 
+		     if (Globals.totalscore >= 3000 && Globals.totalscore < 3800) 
 		    {
 		          finalrankinggui.text = "Turkey";
 		          finalrankinggui.Commit();
 		          
 		    }
 		    
-		     if (Globals.totalscore > 3800 && Globals.totalscore < 4500) 
+		     if (Globals.totalscore >= 3800 && Globals.totalscore < 4500) 
 		    {
 		          finalrankinggui.text = "Christmas Tree";
 		          finalrankinggui.Commit();
 		          
 		    }
 		    
-		     if (Globals.totalscore > 4500) 
+		     if (Globals.totalscore >= 4500) 
 		    {
 		          finalrankinggui.text = "White Christmas";
 		          finalrankinggui.Commit();
@@ -102,9 +102,8 @@ public class Results : MonoBehaviour {
 		    
 		// In practice mode the best-ever labels keep "Just a Practice".
 		if (Globals.practicemode == 0) {
-		     // Shows the stored best when this run scored lower. An equal score leaves the label
-		     // unchanged.
-		     if (Globals.totalscore < Globals.bestscore) 
+		     // Shows the stored best when this run scored lower or the same.
+		     if (Globals.totalscore <= Globals.bestscore) 
 		    {
 		          besteverscoregui.text = Globals.bestscore.ToString();
 		          besteverscoregui.Commit();
@@ -113,14 +112,14 @@ public class Results : MonoBehaviour {
 //		    	Best Ever Rank
 		    	Globals.bestscore = PlayerPrefs.GetInt("PersonalBest");
 		    	 // bestscore was just re-read from PlayerPrefs, so this rank follows the saved
-		    	 // best, including one saved this frame. The same strict bands apply.
+		    	 // best, including one saved this frame. The same bands apply.
 		    	 if (Globals.bestscore < 500) 
 		    {
 		          besteverRankgui.text = "Santa's punch bag";
 		          besteverRankgui.Commit();
 		          
 		    }
-		    	 if (Globals.bestscore > 500 && Globals.bestscore < 1000) 
+		    	 if (Globals.bestscore >= 500 && Globals.bestscore < 1000) 
 		    {
 		          besteverRankgui.text = "Rudolfs lunch box";
 		          besteverRankgui.Commit();
@@ -128,42 +127,42 @@ public class Results : MonoBehaviour {
 		    }
 		    
 		    
-		     if (Globals.bestscore > 1000 && Globals.bestscore < 1800) 
+		     if (Globals.bestscore >= 1000 && Globals.bestscore < 1800) 
 		    {
 		          besteverRankgui.text = "Snowmans nose";
 		          besteverRankgui.Commit();
 		          
 		    }
 		    
-		     if (Globals.bestscore > 1800 && Globals.bestscore < 2300) 
+		     if (Globals.bestscore >= 1800 && Globals.bestscore < 2300) 
 		    {
 		          besteverRankgui.text = "Mince Pie";
 		          besteverRankgui.Commit();
 		          
 		    }
 		    
-		     if (Globals.bestscore > 2300 && Globals.bestscore < 3000) 
+		     if (Globals.bestscore >= 2300 && Globals.bestscore < 3000) 
 		    {
 		          besteverRankgui.text = "Christmas Cake";
 		          besteverRankgui.Commit();
 		          
 		    }
 		    
-		     if (Globals.bestscore > 3000 && Globals.bestscore < 3800) 
+		     if (Globals.bestscore >= 3000 && Globals.bestscore < 3800) 
 		    {
 		          besteverRankgui.text = "Turkey";
 		          besteverRankgui.Commit();
 		          
 		    }
 		    
-		     if (Globals.bestscore > 3800 && Globals.bestscore < 4500) 
+		     if (Globals.bestscore >= 3800 && Globals.bestscore < 4500) 
 		    {
 		          besteverRankgui.text = "Christmas Tree";
 		          besteverRankgui.Commit();
 		          
 		    }
 		    
-		     if (Globals.bestscore > 4500) 
+		     if (Globals.bestscore >= 4500) 
 		    {
 		          besteverRankgui.text = "White Christmas";
 		          besteverRankgui.Commit();

@@ -45,39 +45,38 @@ public class WorkScores : MonoBehaviour {
 		RankTextgui.Commit();
 	};
 	
-	// Each rank uses strict bounds, so a total lying exactly on a boundary keeps whichever title
-	// was set before.
-	if (Globals.totalscore > 500 && Globals.totalscore < 1000) {
+	// A total exactly on a boundary takes the higher title.
+	if (Globals.totalscore >= 500 && Globals.totalscore < 1000) {
 		RankTextgui.text = "Rudolfs lunch box";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 1000 && Globals.totalscore < 1800) {
+	if (Globals.totalscore >= 1000 && Globals.totalscore < 1800) {
 		RankTextgui.text = "Snowmans nose";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 1800 && Globals.totalscore < 2300) {
+	if (Globals.totalscore >= 1800 && Globals.totalscore < 2300) {
 		RankTextgui.text = "Mince Pie";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 2300 && Globals.totalscore < 3000) {
+	if (Globals.totalscore >= 2300 && Globals.totalscore < 3000) {
 		RankTextgui.text = "Christmas Cake";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 3000 && Globals.totalscore < 3800) {
+	if (Globals.totalscore >= 3000 && Globals.totalscore < 3800) {
 		RankTextgui.text = "Turkey";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 3800 && Globals.totalscore < 4500) {
+	if (Globals.totalscore >= 3800 && Globals.totalscore < 4500) {
 		RankTextgui.text = "Christmas Tree";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 4500) {
+	if (Globals.totalscore >= 4500) {
 		RankTextgui.text = "White Christmas";
 		RankTextgui.Commit();
 	};
@@ -183,37 +182,37 @@ public virtual void  Update (){
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 500 && Globals.totalscore < 1000) {
+	if (Globals.totalscore >= 500 && Globals.totalscore < 1000) {
 		RankTextgui.text = "Rudolfs lunch box";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 1000 && Globals.totalscore < 1800) {
+	if (Globals.totalscore >= 1000 && Globals.totalscore < 1800) {
 		RankTextgui.text = "Snowmans nose";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 1800 && Globals.totalscore < 2300) {
+	if (Globals.totalscore >= 1800 && Globals.totalscore < 2300) {
 		RankTextgui.text = "Mince Pie";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 2300 && Globals.totalscore < 3000) {
+	if (Globals.totalscore >= 2300 && Globals.totalscore < 3000) {
 		RankTextgui.text = "Christmas Cake";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 3000 && Globals.totalscore < 3800) {
+	if (Globals.totalscore >= 3000 && Globals.totalscore < 3800) {
 		RankTextgui.text = "Turkey";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 3800 && Globals.totalscore < 4500) {
+	if (Globals.totalscore >= 3800 && Globals.totalscore < 4500) {
 		RankTextgui.text = "Christmas Tree";
 		RankTextgui.Commit();
 	};
 	
-	if (Globals.totalscore > 4500) {
+	if (Globals.totalscore >= 4500) {
 		RankTextgui.text = "White Christmas";
 		RankTextgui.Commit();
 	};
