@@ -12,16 +12,16 @@ public class ChooseMan : MonoBehaviour {
  order = Random.Range(1,4);
  if (order == 1)
  {
- GameObject thecar = (GameObject)Instantiate(Resources.Load("Sprites/Level4/LevelObjects2", typeof(GameObject)));
+ Instantiate(Resources.Load("Sprites/Level4/LevelObjects2", typeof(GameObject)));
  }
  if (order == 2)
  {
- GameObject thecar2 = (GameObject)Instantiate(Resources.Load("Sprites/Level4/LevelObjects3", typeof(GameObject)));
+ Instantiate(Resources.Load("Sprites/Level4/LevelObjects3", typeof(GameObject)));
  }
  
   if (order == 3)
  {
- GameObject thecar3 = (GameObject)Instantiate(Resources.Load("Sprites/Level4/LevelObjects", typeof(GameObject)));
+ Instantiate(Resources.Load("Sprites/Level4/LevelObjects", typeof(GameObject)));
  }
 
  }

@@ -6,7 +6,7 @@ public class MoveTime : MonoBehaviour {
 	public virtual void Update ()
 	{	
 		// Moves left at speed×1.6 units per second, so a speed of 150 gives 240.
-		transform.Translate(Vector3.left * Time.deltaTime * (float)Globals.speed*1.6f);
+		transform.Translate(Vector3.left * Time.deltaTime * Globals.speed*1.6f);
 	}
 	
 	public virtual void  OnTriggerEnter (Collider thing){

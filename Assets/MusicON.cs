@@ -10,7 +10,7 @@ public class MusicON : MonoBehaviour {
 	public virtual void  OnMouseDown (){
 	MusicGlobal.musicon = 0;
 	
-	GameObject soundmusicoff = Instantiate(Resources.Load("Sprites/Buttons/MusicOff", typeof(GameObject))) as GameObject;
+	Instantiate(Resources.Load("Sprites/Buttons/MusicOff", typeof(GameObject)));
 	
 	Destroy(this.gameObject);
 	}

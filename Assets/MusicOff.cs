@@ -9,7 +9,7 @@ public class MusicOff : MonoBehaviour {
 	public virtual void  OnMouseDown (){
 	MusicGlobal.musicon = 1;
 	
-	GameObject soundmusicon = Instantiate(Resources.Load("Sprites/Buttons/MusicOn", typeof(GameObject))) as GameObject;
+	Instantiate(Resources.Load("Sprites/Buttons/MusicOn", typeof(GameObject)));
 	
 	Destroy(this.gameObject);
 	}

@@ -10,7 +10,7 @@ public class Results : MonoBehaviour {
 	
 	public virtual void Start () {
 
-		GameObject thecar = (GameObject)Instantiate(Resources.Load("Sprites/Rate/RateMePopUp", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Rate/RateMePopUp", typeof(GameObject)));
 		// A practice run never reads the saved best here, so bestscore keeps its earlier value.
 		if (Globals.practicemode == 0) Globals.bestscore = PlayerPrefs.GetInt("PersonalBest");
 

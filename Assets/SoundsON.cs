@@ -9,7 +9,7 @@ public class SoundsON : MonoBehaviour {
 public virtual void  OnMouseDown (){
 	MusicGlobal.soundfxon = 0;
 	
-	GameObject soundfxoff = Instantiate(Resources.Load("Sprites/Buttons/SoundOff", typeof(GameObject))) as GameObject;
+	Instantiate(Resources.Load("Sprites/Buttons/SoundOff", typeof(GameObject)));
 	
 	Destroy(this.gameObject);
 	}

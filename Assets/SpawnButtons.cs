@@ -10,19 +10,19 @@ public class SpawnButtons : MonoBehaviour {
 	public virtual void  Awake (){
 	
 	if (MusicGlobal.musicon == 1) {
-		GameObject musicon = Instantiate(Resources.Load("Sprites/Buttons/MusicOn", typeof(GameObject))) as GameObject;
+		Instantiate(Resources.Load("Sprites/Buttons/MusicOn", typeof(GameObject)));
 		}
 		
 	if (MusicGlobal.musicon == 0) {
-		GameObject musicoff = Instantiate(Resources.Load("Sprites/Buttons/MusicOff", typeof(GameObject))) as GameObject;
+		Instantiate(Resources.Load("Sprites/Buttons/MusicOff", typeof(GameObject)));
 		}
 		
 	if (MusicGlobal.soundfxon == 1) {
-		GameObject soundfxon = Instantiate(Resources.Load("Sprites/Buttons/SoundOn", typeof(GameObject))) as GameObject;
+		Instantiate(Resources.Load("Sprites/Buttons/SoundOn", typeof(GameObject)));
 		}
 		
 	if (MusicGlobal.soundfxon == 0) {
-		GameObject soundfxoff = Instantiate(Resources.Load("Sprites/Buttons/SoundOff", typeof(GameObject))) as GameObject;
+		Instantiate(Resources.Load("Sprites/Buttons/SoundOff", typeof(GameObject)));
 		}	
 	}
 }

@@ -104,14 +104,14 @@ public class WorkScores : MonoBehaviour {
 	if (Globals.lives == 2) {
 		// Each lost life swaps a badge for its shot version, loaded from Resources.
 		Destroy(GameObject.Find("Badge3"));
-		GameObject lives3 = Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject))) as GameObject;
+		Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject)));
 	}
 	// if lives is 1 then show first and second badge shot
 	if (Globals.lives == 1) {
 		Destroy(GameObject.Find("Badge3"));
 		Destroy(GameObject.Find("Badge2"));
-		GameObject lives2 = Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject))) as GameObject;
-		GameObject lives1 = Instantiate(Resources.Load("Sprites/Scores/Badge2Shot", typeof(GameObject))) as GameObject;
+		Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Scores/Badge2Shot", typeof(GameObject)));
 	}
 	// if lives is 0 then show ALL badge shots and move back to main menu
 	if (Globals.lives == 0) {
@@ -119,9 +119,9 @@ public class WorkScores : MonoBehaviour {
 		Destroy(GameObject.Find("Badge3"));
 		Destroy(GameObject.Find("Badge2"));
 		Destroy(GameObject.Find("Badge1"));
-		GameObject lives3 = Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject))) as GameObject;
-		GameObject lives2 = Instantiate(Resources.Load("Sprites/Scores/Badge2Shot", typeof(GameObject))) as GameObject;
-		GameObject lives1 = Instantiate(Resources.Load("Sprites/Scores/Badge1Shot", typeof(GameObject))) as GameObject;
+		Instantiate(Resources.Load("Sprites/Scores/Badge3Shot", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Scores/Badge2Shot", typeof(GameObject)));
+		Instantiate(Resources.Load("Sprites/Scores/Badge1Shot", typeof(GameObject)));
 		StartCoroutine(backtomenu());
 	}
 }
@@ -292,7 +292,7 @@ public virtual IEnumerator speed (){
 			Globals.videospeed = (int)speedlevel2;
 			Globals.videolength = 5;
 			if (fastonce == 0) {
-				GameObject speedup1 = Instantiate(Resources.Load("Sprites/Faster/Faster1", typeof(GameObject))) as GameObject;
+				Instantiate(Resources.Load("Sprites/Faster/Faster1", typeof(GameObject)));
 				fastonce = 1;
 				}
 			}
@@ -304,7 +304,7 @@ public virtual IEnumerator speed (){
 			Globals.videospeed = (int)speedlevel3;
 			Globals.videolength = (int)speedlevel4;
 			if (fastonce == 0) {
-				GameObject speedup2 = Instantiate(Resources.Load("Sprites/Faster/Faster2", typeof(GameObject))) as GameObject;
+				Instantiate(Resources.Load("Sprites/Faster/Faster2", typeof(GameObject)));
 				fastonce = 1;
 				}
 			}
@@ -316,7 +316,7 @@ public virtual IEnumerator speed (){
 			Globals.videospeed = (int)speedlevel5;
 			Globals.videolength = (int)speedlevel4;
 			if (fastonce == 0) {
-				GameObject speedup3 = Instantiate(Resources.Load("Sprites/Faster/Faster3", typeof(GameObject))) as GameObject;
+				Instantiate(Resources.Load("Sprites/Faster/Faster3", typeof(GameObject)));
 				fastonce = 1;
 				}
 			}
@@ -328,7 +328,7 @@ public virtual IEnumerator speed (){
 			Globals.videospeed = (int)speedlevel6;
 			Globals.videolength = (int)speedlevel4;
 			if (fastonce == 0) {
-				GameObject speedup4 = Instantiate(Resources.Load("Sprites/Faster/Faster4", typeof(GameObject))) as GameObject;
+				Instantiate(Resources.Load("Sprites/Faster/Faster4", typeof(GameObject)));
 				fastonce = 1;
 				}
 			}
@@ -340,7 +340,7 @@ public virtual IEnumerator speed (){
 			Globals.videospeed = (int)speedlevel7;
 			Globals.videolength = (int)speedlevel8;
 			if (fastonce == 0) {
-				GameObject speedup5 = Instantiate(Resources.Load("Sprites/Faster/Faster5", typeof(GameObject))) as GameObject;
+				Instantiate(Resources.Load("Sprites/Faster/Faster5", typeof(GameObject)));
 				fastonce = 1;
 				}
 			}
@@ -352,7 +352,7 @@ public virtual IEnumerator speed (){
 			Globals.videospeed = (int)speedlevel9;
 			Globals.videolength = (int)speedlevel8;
 			if (fastonce == 0) {
-				GameObject speedup6 = Instantiate(Resources.Load("Sprites/Faster/Faster6", typeof(GameObject))) as GameObject;
+				Instantiate(Resources.Load("Sprites/Faster/Faster6", typeof(GameObject)));
 				fastonce = 1;
 				}
 			}
@@ -364,7 +364,7 @@ public virtual IEnumerator speed (){
 			Globals.videospeed = (int)speedlevel10;
 			Globals.videolength = (int)speedlevel11;
 			if (fastonce == 0) {
-				GameObject speedup7 = Instantiate(Resources.Load("Sprites/Faster/Faster7", typeof(GameObject))) as GameObject;
+				Instantiate(Resources.Load("Sprites/Faster/Faster7", typeof(GameObject)));
 				fastonce = 1;
 				}
 			}

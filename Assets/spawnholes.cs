@@ -18,7 +18,7 @@ public class spawnholes : MonoBehaviour {
   spawnpos.z = 10.0f;
   Vector3 particlepos = GetComponent<Camera>().ScreenToWorldPoint(spawnpos);
  
- GameObject playhere = (GameObject)Instantiate(Resources.Load("Sprites/Level8/Bullethole", typeof(GameObject)), particlepos, Quaternion.identity);
+ Instantiate(Resources.Load("Sprites/Level8/Bullethole", typeof(GameObject)), particlepos, Quaternion.identity);
  
  
  }
