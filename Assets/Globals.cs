@@ -29,12 +29,12 @@ public partial class Globals : UnityEngine.MonoBehaviour {
   /// instances.
   /// </summary>
   static Globals() {
-    global::Globals.speed = 100;
-    global::Globals.videospeed = 1;
-    global::Globals.videolength = 2;
-    global::Globals.lives = 3;
-    global::Globals.nukesleft = 4;
-    global::Globals.pushedmen = 3;
+    speed = 100;
+    videospeed = 1;
+    videolength = 2;
+    lives = 3;
+    nukesleft = 4;
+    pushedmen = 3;
   }
   public virtual void Main() {
   }
