@@ -7,7 +7,7 @@ public class Moveskiman : MonoBehaviour {
  public float moveThreshold = 0.2f;
  
   private float movex;
- private float iPx;
+ private float tiltx;
  
 
  
@@ -15,14 +15,14 @@ public class Moveskiman : MonoBehaviour {
      
      movex = 0;
  
- iPx = Input.acceleration.x;
+ tiltx = Input.acceleration.x;
  
  
  // Tilt within plus or minus moveThreshold is a dead zone. Beyond it the move is a fixed speed per
  // frame, whatever the tilt size.
- if (!(Mathf.Abs(iPx) <= moveThreshold)) {
+ if (!(Mathf.Abs(tiltx) <= moveThreshold)) {
  
-   movex = Mathf.Sign(iPx) * speed;
+   movex = Mathf.Sign(tiltx) * speed;
  
  transform.Translate(movex, 0, 0);
  
