@@ -5,9 +5,9 @@ public class Proceed : MonoBehaviour {
  
  public virtual void Awake ()
  {
- StartCoroutine(kill());
+ StartCoroutine(proceedaftervideo());
  }
-    public virtual System.Collections.IEnumerator kill() {
+    public virtual System.Collections.IEnumerator proceedaftervideo() {
      
   // Waits Globals.videolength seconds, then loads scene 1.
   yield return new WaitForSeconds (Globals.videolength);
